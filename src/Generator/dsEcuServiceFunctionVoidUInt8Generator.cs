@@ -1,0 +1,160 @@
+namespace torneTec.EIF.Datamanager.Application.dsECUService.Generator {
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using TorneTec.Hbc.Data;
+    using TorneTec.Hbc.Data.Management;
+    using TorneTec.Hbc.Data.Helpers.Generator;
+    using torneTec.EIF.Tools;
+    #region GENERATOR
+    #region AUTO_GENERATED
+    // AUTO_GENERATED>>>
+
+    // !Do not modify or delete the preceding line!
+
+    
+    [Generator("torneTec_EIF_SWModule_dsEcuService_Function_void_UInt8")]
+    public class dsEcuServiceFunctionVoidUInt8Generator: GeneratorBase<IObjectBase>
+    {
+        Access dataKernel;
+
+        // Accessors
+        IDataAccessor<string> datName;
+        IDataAccessor<ulong> datAddress;
+        IDataAccessor<uint> datFlags;
+        IDataAccessor<string> datType;
+        IDataAccessor<uint> datSvId;
+        
+        IGenerator<IObjectBase> gen;
+
+        IObjectBase follower;
+        IObjectBase parent;
+        IRelationAccessor iRelAddressable;
+
+        public dsEcuServiceFunctionVoidUInt8Generator(Access dataKernel, IObjectBase parent, IObjectBase follower)
+        {
+            this.dataKernel = dataKernel;
+            this.follower = follower;
+            this.parent= parent;
+            InitAccessors();
+        }
+        
+        void InitAccessors()
+        {
+            datName = dataKernel.DataAspect.GetDataAccessor<string>("Name");
+            datAddress = dataKernel.DataAspect.GetDataAccessor<ulong>("Address");
+            datFlags = dataKernel.DataAspect.GetDataAccessor<uint>("Flags");
+            datType = dataKernel.DataAspect.GetDataAccessor<string>("Type");
+            datSvId = dataKernel.DataAspect.GetDataAccessor<uint>("ServiceID");
+            gen = dataKernel.DataAspect.GetGenerator<IObjectBase>("torneTec_EIF_SWModule_dsEcuService_Function_void_UInt8");
+            iRelAddressable = dataKernel.DataAspect.GetRelationAccessor("torneTec_EIF_Addressable");
+        }
+
+        public dsEcuServiceFunctionVoidUInt8Generator(IInitializationInfo initInfo)
+        {
+            dataKernel = initInfo.BaseAccess;
+            InitAccessors();
+        }
+        
+        /// <summary>
+        /// Index order matters: Generate1 picks its branch from the position of the matching
+        /// schema, so reordering these sets changes which case runs.
+        /// </summary>
+        static Type[][] ParemeterSets = new Type[][] {
+        new Type[]{typeof(string),typeof(ulong),typeof(uint),typeof(string)},
+        
+        new Type[]{typeof(IObjectBase),typeof(ulong)},
+        
+        new Type[]{typeof(string),typeof(ulong),typeof(uint),typeof(string),typeof(IEnumerable<IObjectBase>)}
+        
+        };
+  
+        public IObjectBase Generate1(IList args)
+        {
+            int res = ArgumentParser.CheckArgumentSchema(args, ParemeterSets);
+            if (res < 0)
+                return null;
+            
+            // Defaults only survive if a case leaves a field unset; every valid case overwrites
+            // all four.
+            string name = "";
+            ulong addr = 0;
+            uint flags = 0;
+            string type = "";
+            IEnumerable<IObjectBase> addressablesOwner = null;
+            
+            switch (res)
+            {
+            case 0:
+                name = (string)args[0];
+                addr = (ulong)args[1];
+                flags = (uint)args[2];
+                type = (string)args[3];
+                break;
+            case 1:
+                // Copies name, flags and type from an existing object, while the address always
+                // comes from the second argument.
+                IObjectBase data = (IObjectBase)args[0];
+                name = datName.GetValue(data);
+                addr = (ulong)args[1];
+                flags = datFlags.GetValue(data);
+                type = datType.GetValue(data);
+                break;
+            case 2:
+                name = (string)args[0];
+                addr = (ulong)args[1];
+                flags = (uint)args[2];
+                type = (string)args[3];
+                // Only this schema supplies owners; in the other cases the addressable relation is
+                // not set.
+                addressablesOwner = (IEnumerable<IObjectBase>)args[4];
+                break;
+            
+                default:
+                    return null;
+            }
+
+            IObjectBase obj = gen.Generate();
+
+            // The ServiceID accessor is fetched but not written here, so the new function keeps
+            // whatever ServiceID the base generator gives it.
+            datName.SetValue(obj, name);            
+            datAddress.SetValue(obj, addr);            
+            datFlags.SetValue(obj, flags);            
+            datType.SetValue(obj, type);            
+            
+            // The relation is added only after all fields are set, and it is skipped when no owner
+            // collection was passed.
+            if (addressablesOwner != null)
+	        {
+	            iRelAddressable.Add(addressablesOwner, obj);
+	        }
+            return obj;
+        }
+        
+        /// <summary>
+        /// Every element comes from Generate1 with the same args, so all n objects share name,
+        /// address, flags and type; a rejected schema yields n null entries.
+        /// </summary>
+        public override IEnumerable<IObjectBase> GenerateMultiple1(int n, IList args)
+        {
+            List<IObjectBase> objects = new List<IObjectBase>();
+            for (int i = 0; i < n; i++)
+                objects.Add(Generate1(args));
+            return objects;
+        }
+
+    
+        public override string ToString()
+        {
+            return "torneTec_EIF_SWModule_dsEcuService_Function_void_UInt8";
+        }
+    }
+    
+
+    // <<<AUTO_GENERATED
+    #endregion // AUTO_GENERATED
+    #endregion // GENERATOR
+
+
+}
