@@ -24,6 +24,7 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Entities
     using TorneTec.Hbc.Data.Types;
     using torneTec.EIF.Messages.Definitions;
     using torneTec.EIF.Messages.Definitions.Interfaces;
+    using Object = torneTec.EIF.Object.Object;
 
     
     /// <summary>
