@@ -7,6 +7,7 @@ using System.Linq;
 using TorneTec.Hbc.Data;
 using TorneTec.Hbc.Data.Helpers.Misc;
 using TorneTec.Hbc.Data.Management;
+using TorneTec.Hbc.Data.Types;
 using torneTec.EIF.Datamanager.Application.dsECUService.Generator;
 using torneTec.EIF.Messages.Definitions;
 
@@ -41,7 +42,10 @@ IGenerator<IObjectBase> callGenerator = data.GetGenerator<IObjectBase>(Service +
 IObjectBase callVoid = callGenerator.Generate(functionVoid);
 IObjectBase callUInt8 = callGenerator.Generate(functionUInt8, (byte)7);
 IObjectBase callUInt16 = callGenerator.Generate(functionUInt16, (ushort)300);
-Console.WriteLine($"J5 void_void call: {entityTypeName.GetValue(callVoid)}, Flags 0x{flags.GetValue(callVoid):X2}");
+foreach (IObjectBase call in new[] { callVoid, callUInt8, callUInt16 })
+{
+    Console.WriteLine($"J5 new call: {((Entity)call).TypeName}, EntityTypeName {entityTypeName.GetValue(call)}, Flags 0x{flags.GetValue(call):X2}");
+}
 IDataAccessor<uint> serviceIdUInt8 = dataManager.GetDataAccessor<uint>(Service + "_FunctionCall_void_UInt8", "ServiceID");
 IDataAccessor<string> instanceUInt8 = dataManager.GetDataAccessor<string>(Service + "_FunctionCall_void_UInt8", "ServiceInstance");
 bool occurrence = data.GetRelationAccessor("torneTec_EIF_SWModule_Occurrence").GetTargets(functionUInt8).Contains(callUInt8);

@@ -49,6 +49,13 @@ namespace TorneTec.Hbc.Data.Types
     /// <summary>An entity made by the kernel; its data is kept by the kernel's accessors.</summary>
     public class Entity : IObjectBase
     {
+        public Entity(string typeName)
+        {
+            TypeName = typeName;
+        }
+
+        /// <summary>The entity type that the entity was made as.</summary>
+        public string TypeName { get; }
     }
 }
 
@@ -143,7 +150,7 @@ namespace TorneTec.Hbc.Data.CodeGenerator
             List<IObjectBase> entities = new List<IObjectBase>();
             for (int i = 0; i < n; i++)
             {
-                Entity entity = new Entity();
+                Entity entity = new Entity(typeName);
                 entityTypeName.SetValue(entity, typeName);
                 entities.Add(entity);
             }
