@@ -22,13 +22,10 @@ namespace TorneTec.Hbc.Data.Management
             BaseAccess = new Access(kernel);
             Access = new Access(new Management(kernel, generators));
             EifObject root = EifObject.CreateObject<EifObject>("torneTec.EIF.ApplRoot");
-            lock (root)
+            Messages = root.GetInterface<MessageList>();
+            if (Messages == null)
             {
-                Messages = root.GetInterface<MessageList>();
-                if (Messages == null)
-                {
-                    root.AddInterface(Messages = new MessageList());
-                }
+                root.AddInterface(Messages = new MessageList());
             }
         }
 

@@ -16,14 +16,11 @@ namespace torneTec.EIF.Object
         /// <summary>The one object of that name, the same at every call.</summary>
         public static T CreateObject<T>(string name) where T : Object, new()
         {
-            lock (objects)
+            if (!objects.TryGetValue(name, out Object obj))
             {
-                if (!objects.TryGetValue(name, out Object obj))
-                {
-                    objects.Add(name, obj = new T());
-                }
-                return (T)obj;
+                objects.Add(name, obj = new T());
             }
+            return (T)obj;
         }
 
         public static T GetInterface<T>(Object obj)
@@ -74,10 +71,7 @@ namespace torneTec.EIF.Messages.Definitions
     {
         public void AddMessage(MessageType type, string category, object source, string format, params object[] args)
         {
-            lock (this)
-            {
-                Add(new Message(type, category, string.Format(format, args)));
-            }
+            Add(new Message(type, category, string.Format(format, args)));
         }
     }
 }
