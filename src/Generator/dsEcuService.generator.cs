@@ -54,17 +54,17 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Generator {
         /// <summary>
         /// Only the empty argument list is accepted, so schema index 0 is the sole valid match.
         /// </summary>
-        static Type[][] ParemeterSets = new Type[][] { new Type[0] };
+        static Type[][] ParameterSets = new Type[][] { new Type[0] };
   
         public IObjectBase Generate1(IList args)
         {
-            int res = ArgumentParser.CheckArgumentSchema(args, ParemeterSets);
+            int res = ArgumentParser.CheckArgumentSchema(args, ParameterSets);
             if (res < 0)
                 return null;
 
             // The schema is checked a second time here; any result other than index 0 returns
             // null, so a non-empty argument list yields no object.
-            switch (ArgumentParser.CheckArgumentSchema(args, ParemeterSets))
+            switch (ArgumentParser.CheckArgumentSchema(args, ParameterSets))
             {
             case 0:
                 break;

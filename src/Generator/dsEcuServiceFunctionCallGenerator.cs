@@ -80,9 +80,9 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Generator
         /// </summary>
         public TorneTec.Hbc.Data.IObjectBase Generate1(System.Collections.IList args)
         {
-            // The index matches the ParemeterSets rows: 0 is prototype only, 1 is prototype plus a
+            // The index matches the ParameterSets rows: 0 is prototype only, 1 is prototype plus a
             // byte, and 2 is prototype plus a ushort.
-            int n = ArgumentParser.CheckArgumentSchema(args, ParemeterSets);
+            int n = ArgumentParser.CheckArgumentSchema(args, ParameterSets);
             if (n < 0)
             {
                 return null;
@@ -167,7 +167,7 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Generator
         /// Rows are matched by position, so the order must stay in step with the cases in
         /// Generate1.
         /// </summary>
-        private static Type[][] ParemeterSets = new Type[][] { 
+        private static Type[][] ParameterSets = new Type[][] { 
                 new Type[] { 
                         typeof(TorneTec.Hbc.Data.IObjectBase)}, 
                 new Type[] { 

@@ -82,14 +82,14 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Generator
         }
         
         /// <summary>
-        /// Returns null when args match none of ParemeterSets. Otherwise it returns a new object
+        /// Returns null when args match none of ParameterSets. Otherwise it returns a new object
         /// with Name, Address, Flags and Type set.
         /// </summary>
         public TorneTec.Hbc.Data.IObjectBase Generate1(System.Collections.IList args)
         {
-            // The result is the index of the matching row in ParemeterSets, so the switch cases
+            // The result is the index of the matching row in ParameterSets, so the switch cases
             // must stay in the same order as the rows.
-            int n = ArgumentParser.CheckArgumentSchema(args, ParemeterSets);
+            int n = ArgumentParser.CheckArgumentSchema(args, ParameterSets);
             if (n < 0)
             {
                 return null;
@@ -162,7 +162,7 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Generator
         /// The rows here are read by position. Row 0 is name, address, flags and type. Row 1 is
         /// prototype and address. Row 2 is row 0 plus the Addressable entities.
         /// </summary>
-        private static Type[][] ParemeterSets = new Type[][] { 
+        private static Type[][] ParameterSets = new Type[][] { 
                 new Type[] { 
                         typeof(String), 
                         typeof(ulong), 

@@ -60,7 +60,7 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Generator {
         /// Index order matters: Generate1 picks its branch from the position of the matching
         /// schema, so reordering these sets changes which case runs.
         /// </summary>
-        static Type[][] ParemeterSets = new Type[][] {
+        static Type[][] ParameterSets = new Type[][] {
         new Type[]{typeof(string),typeof(ulong),typeof(uint),typeof(string)},
         
         new Type[]{typeof(IObjectBase),typeof(ulong)},
@@ -71,7 +71,7 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Generator {
   
         public IObjectBase Generate1(IList args)
         {
-            int res = ArgumentParser.CheckArgumentSchema(args, ParemeterSets);
+            int res = ArgumentParser.CheckArgumentSchema(args, ParameterSets);
             if (res < 0)
                 return null;
             

@@ -58,7 +58,7 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Generator {
         /// Index order matters: Generate1 selects its case by the matching schema's position, so
         /// reordering changes the branch that runs.
         /// </summary>
-        static Type[][] ParemeterSets = new Type[][] {
+        static Type[][] ParameterSets = new Type[][] {
         new Type[]{typeof(string),typeof(ulong),typeof(uint),typeof(string)},
         
         new Type[]{typeof(IObjectBase),typeof(ulong)},
@@ -69,7 +69,7 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Generator {
   
         public IObjectBase Generate1(IList args)
         {
-            int res = ArgumentParser.CheckArgumentSchema(args, ParemeterSets);
+            int res = ArgumentParser.CheckArgumentSchema(args, ParameterSets);
             if (res < 0)
                 return null;
             
