@@ -49,8 +49,8 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Entities
         {
             // The message interface comes from the "torneTec.EIF.ApplRoot" object and is used to
             // report rejected ServiceID values.
-            Object Oject = Object.CreateObject<Object>("torneTec.EIF.ApplRoot");
-            IFMsg = Oject.GetInterface<IFMessages>();
+            Object mctxt = Object.CreateObject<Object>("torneTec.EIF.ApplRoot");
+            IFMsg = mctxt.GetInterface<IFMessages>();
             this.datServiceID = dataKernel.DataAspect.GetDataAccessor<System.UInt32>("ServiceID");
             this.iDatServiceInstance = dataKernel.DataAspect.GetDataAccessor<System.String>("ServiceInstance");
         }
