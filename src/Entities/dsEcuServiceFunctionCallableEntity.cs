@@ -39,29 +39,23 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Entities
         [TorneTec.Hbc.Data.Management.DataAccessorProvider]
         public IDataAccessor<bool> IsFunction(IList args)
         {
-            FunctorBasedDataAccessor<bool> accessor;
             // Always false for every object, regardless of its data.
-            accessor = new FunctorBasedDataAccessor<bool>(iObjectBase => false);
-            return accessor;
+            return new FunctorBasedDataAccessor<bool>(iObjectBase => false);
         }
 
         [TorneTec.Hbc.Data.Management.DataAccessorProvider]
         public IDataAccessor<bool> IsMoveable(IList args)
         {
-            FunctorBasedDataAccessor<bool> accessor;
             // Always true for every object, so these entries can always be moved.
-            accessor = new FunctorBasedDataAccessor<bool>(iObjectBase => true);
-            return accessor;
+            return new FunctorBasedDataAccessor<bool>(iObjectBase => true);
         }
 
 
         [TorneTec.Hbc.Data.Management.DataAccessorProvider]
         public IDataAccessor<bool> IsForLibrary(IList args)
         {
-            FunctorBasedDataAccessor<bool> accessor;
             // Always false for every object, so these entries are never offered for libraries.
-            accessor = new FunctorBasedDataAccessor<bool>(iObjectBase => false);
-            return accessor;
+            return new FunctorBasedDataAccessor<bool>(iObjectBase => false);
         }
   
     }

@@ -114,12 +114,10 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Generator
             {
                 // Calls of type void_void get neither a ServiceID nor a ServiceInstance.
                 case "torneTec_EIF_SWModule_dsEcuService_Function_void_void":
-                    IGenerator<TorneTec.Hbc.Data.IObjectBase> genDataSV_OV = dataKernel.DataAspect.GetGenerator<TorneTec.Hbc.Data.IObjectBase>("torneTec_EIF_SWModule_dsEcuService_FunctionCall_void_void");
-                    obj = genDataSV_OV.Generate();
+                    obj = dataKernel.DataAspect.GetGenerator<TorneTec.Hbc.Data.IObjectBase>("torneTec_EIF_SWModule_dsEcuService_FunctionCall_void_void").Generate();
                     break;
                 case "torneTec_EIF_SWModule_dsEcuService_Function_void_UInt8":
-                    IGenerator<TorneTec.Hbc.Data.IObjectBase> genDataSV_UI8 = dataKernel.DataAspect.GetGenerator<TorneTec.Hbc.Data.IObjectBase>("torneTec_EIF_SWModule_dsEcuService_FunctionCall_void_UInt8");
-                    obj = genDataSV_UI8.Generate();
+                    obj = dataKernel.DataAspect.GetGenerator<TorneTec.Hbc.Data.IObjectBase>("torneTec_EIF_SWModule_dsEcuService_FunctionCall_void_UInt8").Generate();
                     // This uses the raw accessor, so the 1 to 255 check in the call entity's
                     // SetServiceID is not applied here.
                     datSvId.SetValue(obj, svObjectIndex);
@@ -128,8 +126,7 @@ namespace torneTec.EIF.Datamanager.Application.dsECUService.Generator
                     iDatServiceInstance.SetValue(obj, "Service_" + svObjectIndex.ToString());
                     break;
                 case "torneTec_EIF_SWModule_dsEcuService_Function_void_UInt16":
-                    IGenerator<TorneTec.Hbc.Data.IObjectBase> genDataSV_UI16 = dataKernel.DataAspect.GetGenerator<TorneTec.Hbc.Data.IObjectBase>("torneTec_EIF_SWModule_dsEcuService_FunctionCall_void_UInt16");
-                    obj = genDataSV_UI16.Generate();
+                    obj = dataKernel.DataAspect.GetGenerator<TorneTec.Hbc.Data.IObjectBase>("torneTec_EIF_SWModule_dsEcuService_FunctionCall_void_UInt16").Generate();
                     datSvId.SetValue(obj, svObjectIndex);
                     iDatServiceInstance.SetValue(obj, "Service_" + svObjectIndex.ToString());
                     break;
