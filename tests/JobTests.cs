@@ -15,7 +15,7 @@ namespace Tests
     public class JobTests
     {
         [Fact]
-        public void J1_LoadCreatesEveryGeneratorAndPropertySetAndReachesThemByName()
+        public void LoadCreatesEveryGeneratorAndPropertySetAndReachesThemByName()
         {
             DataManager dataManager = Loaded();
 
@@ -35,7 +35,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J2_ServiceGeneratorMakesServicesWithServiceIdOne()
+        public void ServiceGeneratorMakesServicesWithServiceIdOne()
         {
             DataManager dataManager = Loaded();
 
@@ -48,7 +48,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J3_ServiceIdOfAServiceIsWrittenWithoutRangeCheck()
+        public void ServiceIdOfAServiceIsWrittenWithoutRangeCheck()
         {
             DataManager dataManager = Loaded();
             IObjectBase service = dataManager.Generator("").Generate();
@@ -63,7 +63,7 @@ namespace Tests
         [InlineData("_Function_void_void")]
         [InlineData("_Function_void_UInt8")]
         [InlineData("_Function_void_UInt16")]
-        public void J4_FunctionGeneratorMakesFunctionsInItsThreeForms(string suffix)
+        public void FunctionGeneratorMakesFunctionsInItsThreeForms(string suffix)
         {
             DataManager dataManager = Loaded();
             IObjectBase[] owners = { dataManager.Generator("").Generate(), dataManager.Generator("").Generate() };
@@ -86,7 +86,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J5_CallGeneratorMakesACallOfThePrototype()
+        public void CallGeneratorMakesACallOfThePrototype()
         {
             DataManager dataManager = Loaded();
             IObjectBase prototype = dataManager.Function("_Function_void_UInt8");
@@ -106,7 +106,7 @@ namespace Tests
         [Theory]
         [InlineData("UInt8", 255u)]
         [InlineData("UInt16", 65535u)]
-        public void J6_J7_CallServiceIdIsKeptInRangeAndHeard(string type, uint top)
+        public void CallServiceIdIsKeptInRangeAndHeard(string type, uint top)
         {
             DataManager dataManager = Loaded();
             IObjectBase call = dataManager.Generator("_FunctionCall").Generate(dataManager.Function("_Function_void_" + type));
@@ -132,7 +132,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J8_CallableEntityIsOnlyMoveable()
+        public void CallableEntityIsOnlyMoveable()
         {
             DataManager dataManager = Loaded();
             IObjectBase entity = dataManager.Generator("").Generate();
@@ -144,7 +144,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J9_NameOfAFunctionableEntityIsReadOnly()
+        public void NameOfAFunctionableEntityIsReadOnly()
         {
             DataManager dataManager = Loaded();
             IObjectBase function = dataManager.Function("_Function_void_void");
